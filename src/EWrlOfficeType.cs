@@ -1,0 +1,62 @@
+namespace BrineNex
+{
+	/// <summary>
+	/// Plain codes, not flags, so never OR them. Each group sits in its own decade (1-8, 11-18,
+	/// 21-28, 31-33), with gaps such as 14 and 24.
+	/// </summary>
+	public enum EWrlOfficeType
+	{
+		
+		OFFICETYPE_UNKNOWN = 0,
+		
+		OFFICETYPE_MSWORD = 1,
+		
+		OFFICETYPE_MSEXCEL = 2,
+		
+		OFFICETYPE_MSPPT = 3,
+		
+		OFFICETYPE_MSOUTLOOK = 4,
+		
+		OFFICETYPE_MSPDFREADER = 5,
+		
+		OFFICETYPE_ADOBEACROBAT = 6,
+		
+		OFFICETYPE_MSVISIO = 7,
+		
+		OFFICETYPE_MSOFDREADER = 8,
+		
+		OFFICETYPE_WPSWORD = 11,
+		
+		OFFICETYPE_WPSEXCEL = 12,
+		
+		OFFICETYPE_WPSPPT = 13,
+		
+		OFFICETYPE_WPSPDFREADER = 15,
+		
+		OFFICETYPE_WPSPDF = 16,
+		
+		OFFICETYPE_WPSVISIO = 17,
+		
+		OFFICETYPE_WPSOFDREADER = 18,
+		
+		OFFICETYPE_YZWORD = 21,
+		
+		OFFICETYPE_YZEXCEL = 22,
+		
+		OFFICETYPE_YZPPT = 23,
+		
+		OFFICETYPE_YZPDFREADER = 25,
+		
+		OFFICETYPE_YZPDF = 26,
+		
+		OFFICETYPE_YZVISIO = 27,
+		
+		OFFICETYPE_YZOFDREADER = 28,
+		
+		OFFICETYPE_LIBREWORD = 31,
+		
+		OFFICETYPE_LIBREEXCEL = 32,
+		
+		OFFICETYPE_LIBREPPT = 33,
+	}
+}

@@ -393,4 +393,29 @@ namespace BrineNex {
             [In()] [MarshalAs(UnmanagedType.BStr)] string bstrUrl, 
             [In()] uint nFlag);
     }
+    
+    /// <summary>
+    ///    <para>BrowserApplet control: the coclass interface through which callers create it</para>
+    /// </summary>
+    [ComImport()]
+    [GuidAttribute("3CB6E5E9-5A64-403E-A5E8-1554EA745107")]
+    [CoClassAttribute(typeof(BrowserAppletClass))]
+    public interface BrowserApplet : IBrowserApplet, _IBrowserAppletEvents_Event {
+    }
+    
+    /// <summary>
+    ///    <para>IBrowserAppletEvents events, added and removed through _IBrowserAppletEvents_EventProvider</para>
+    /// </summary>
+    [ComEventInterfaceAttribute(typeof(_IBrowserAppletEvents), typeof(_IBrowserAppletEvents_EventProvider))]
+    [ComVisibleAttribute(false)]
+    public interface _IBrowserAppletEvents_Event {
+        
+        void add_ShowFullScreen(_IBrowserAppletEvents_ShowFullScreenEventHandler a);
+        
+        void remove_ShowFullScreen(_IBrowserAppletEvents_ShowFullScreenEventHandler a);
+        
+        void add_ShowWnd(_IBrowserAppletEvents_ShowWndEventHandler a);
+        
+        void remove_ShowWnd(_IBrowserAppletEvents_ShowWndEventHandler a);
+    }
 }

@@ -191,5 +191,17 @@ namespace BrineNex
 		[System.Runtime.InteropServices.DispId(62)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void OpenUrl([System.Runtime.InteropServices.In()] ushort eBrowserType, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrUrl, [System.Runtime.InteropServices.In()] uint nFlag);
+		
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern void add_ShowFullScreen(_IBrowserAppletEvents_ShowFullScreenEventHandler a);
+		
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern void remove_ShowFullScreen(_IBrowserAppletEvents_ShowFullScreenEventHandler a);
+		
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern void add_ShowWnd(_IBrowserAppletEvents_ShowWndEventHandler a);
+		
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		public virtual extern void remove_ShowWnd(_IBrowserAppletEvents_ShowWndEventHandler a);
 	}
 }

@@ -78,7 +78,7 @@ namespace BrineNex {
         // <param name='pVal'> for full screen?</param>
         /// <Remarks>UML: BrowserControl::IBrowserApplet::RunAdmin</Remarks>
         [DispIdAttribute(4)]
-        void RunAdmin([In()] uint nEID, [In()] ref bool pVal);
+        void RunAdmin([In()] uint nEID, [In()] [Out()] ref bool pVal);
         
         // <summary>
         //    <para>IBrowserApplet method</para>
@@ -87,7 +87,7 @@ namespace BrineNex {
         // <param name='pVal'> for full screen?</param>
         /// <Remarks>UML: BrowserControl::IBrowserApplet::IsFullScreen</Remarks>
         [DispIdAttribute(5)]
-        void IsFullScreen([In()] uint nEID, [In()] ref bool pVal);
+        void IsFullScreen([In()] uint nEID, [In()] [Out()] ref bool pVal);
         
         // <summary>
         //    <para>IBrowserApplet property Get method</para>

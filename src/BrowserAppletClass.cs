@@ -21,14 +21,14 @@ namespace BrineNex
 		/// </summary>
 		[System.Runtime.InteropServices.DispId(4)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern void RunAdmin([System.Runtime.InteropServices.In()] uint nEID, [System.Runtime.InteropServices.In()] ref bool pVal);
+		public virtual extern void RunAdmin([System.Runtime.InteropServices.In()] uint nEID, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.Out()] ref bool pVal);
 		
 		/// <summary>
 		/// The result comes back through pVal, not as a return value.
 		/// </summary>
 		[System.Runtime.InteropServices.DispId(5)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern void IsFullScreen([System.Runtime.InteropServices.In()] uint nEID, [System.Runtime.InteropServices.In()] ref bool pVal);
+		public virtual extern void IsFullScreen([System.Runtime.InteropServices.In()] uint nEID, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.Out()] ref bool pVal);
 		
 		/// <summary>
 		/// Both accessors share DispId 9 and form one COM property, read and written per nEID.

@@ -8,8 +8,8 @@ namespace BrineNex {
     /// <Remarks>UML: BrowserControl::IBrowserApplet</Remarks>
     [ComImport()]
     [GuidAttribute("20A0390C-35C9-43B7-8C0C-1B1E99EF6533")]
-    [TypeLibTypeAttribute(((short)(4096)))]
-    [InterfaceTypeAttribute(((short)(2)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDispatchable)]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _IBrowserAppletEvents {
         
         // <summary>
@@ -68,7 +68,7 @@ namespace BrineNex {
     /// <Remarks>UML: BrowserControl::IBrowserApplet</Remarks>
     [ComImport()]
     [GuidAttribute("3CB6E5E9-5A64-403E-A5E8-1554EA745107")]
-    [TypeLibTypeAttribute(((short)(4288)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     public interface IBrowserApplet {
         
         // <summary>

@@ -17,10 +17,8 @@ namespace BrineNex
 		/// </summary>
 		private void Init()
 		{
-			IConnectionPoint tmp = null;
-			System.Guid tmpGuid = new System.Guid(new byte[]{12, 57, 160, 32, 201, 53, 183, 67, 140, 12, 27, 30, 153, 239, 101, 51});
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-			this.m_ConnectionPoint = (IConnectionPoint)(tmp);
+			System.Guid tmpGuid = typeof(_IBrowserAppletEvents).GUID;
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out this.m_ConnectionPoint);
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		

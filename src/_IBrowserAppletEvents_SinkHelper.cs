@@ -17,11 +17,11 @@ namespace BrineNex
 		/// A sink carries only one of the two delegates, so the other event reaches it with null
 		/// and is dropped.
 		/// </summary>
-		public void ShowFullScreen(bool a)
+		public void ShowFullScreen(bool bShowFullScreen)
 		{
 			if ((this.m_ShowFullScreenDelegate != null))
 			{
-				this.m_ShowFullScreenDelegate(a);
+				this.m_ShowFullScreenDelegate(bShowFullScreen);
 			}
 			else
 			{
@@ -29,11 +29,11 @@ namespace BrineNex
 			}
 		}
 		
-		public void ShowWnd(short a, short b, ushort c, ushort d)
+		public void ShowWnd(short nX, short nY, ushort nWidth, ushort nHeight)
 		{
 			if ((this.m_ShowWndDelegate != null))
 			{
-				this.m_ShowWndDelegate(a, b, c, d);
+				this.m_ShowWndDelegate(nX, nY, nWidth, nHeight);
 			}
 			else
 			{

@@ -410,12 +410,12 @@ namespace BrineNex {
     [ComVisibleAttribute(false)]
     public interface _IBrowserAppletEvents_Event {
         
-        void add_ShowFullScreen(_IBrowserAppletEvents_ShowFullScreenEventHandler a);
+        void add_ShowFullScreen(_IBrowserAppletEvents_ShowFullScreenEventHandler handler);
         
-        void remove_ShowFullScreen(_IBrowserAppletEvents_ShowFullScreenEventHandler a);
+        void remove_ShowFullScreen(_IBrowserAppletEvents_ShowFullScreenEventHandler handler);
         
-        void add_ShowWnd(_IBrowserAppletEvents_ShowWndEventHandler a);
+        void add_ShowWnd(_IBrowserAppletEvents_ShowWndEventHandler handler);
         
-        void remove_ShowWnd(_IBrowserAppletEvents_ShowWndEventHandler a);
+        void remove_ShowWnd(_IBrowserAppletEvents_ShowWndEventHandler handler);
     }
 }

@@ -193,15 +193,15 @@ namespace BrineNex
 		public virtual extern void OpenUrl([System.Runtime.InteropServices.In()] ushort eBrowserType, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrUrl, [System.Runtime.InteropServices.In()] uint nFlag);
 		
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern void add_ShowFullScreen(_IBrowserAppletEvents_ShowFullScreenEventHandler a);
+		public virtual extern void add_ShowFullScreen(_IBrowserAppletEvents_ShowFullScreenEventHandler handler);
 		
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern void remove_ShowFullScreen(_IBrowserAppletEvents_ShowFullScreenEventHandler a);
+		public virtual extern void remove_ShowFullScreen(_IBrowserAppletEvents_ShowFullScreenEventHandler handler);
 		
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern void add_ShowWnd(_IBrowserAppletEvents_ShowWndEventHandler a);
+		public virtual extern void add_ShowWnd(_IBrowserAppletEvents_ShowWndEventHandler handler);
 		
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern void remove_ShowWnd(_IBrowserAppletEvents_ShowWndEventHandler a);
+		public virtual extern void remove_ShowWnd(_IBrowserAppletEvents_ShowWndEventHandler handler);
 	}
 }

@@ -22,7 +22,7 @@ namespace BrineNex
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		
-		public void add_ShowFullScreen(_IBrowserAppletEvents_ShowFullScreenEventHandler a)
+		public void add_ShowFullScreen(_IBrowserAppletEvents_ShowFullScreenEventHandler handler)
 		{
 			// Serializes with the other add and remove methods, which share the connection point
 			// and sink list.
@@ -38,12 +38,12 @@ namespace BrineNex
 				// recorded.
 				this.m_ConnectionPoint.Advise(tmpSinkHelper, out cookie);
 				tmpSinkHelper.m_dwCookie = cookie;
-				tmpSinkHelper.m_ShowFullScreenDelegate = a;
+				tmpSinkHelper.m_ShowFullScreenDelegate = handler;
 				this.m_aEventSinkHelpers.Add(tmpSinkHelper);
 			}
 		}
 		
-		public void remove_ShowFullScreen(_IBrowserAppletEvents_ShowFullScreenEventHandler a)
+		public void remove_ShowFullScreen(_IBrowserAppletEvents_ShowFullScreenEventHandler handler)
 		{
 			lock(this)
 			{
@@ -59,7 +59,7 @@ namespace BrineNex
 					// Only the first sink whose delegate equals the handler is removed, so one
 					// remove undoes one add.
 					if (((tmpSinkHelper.m_ShowFullScreenDelegate != null) 
-								&& tmpSinkHelper.m_ShowFullScreenDelegate.Equals(a)))
+								&& tmpSinkHelper.m_ShowFullScreenDelegate.Equals(handler)))
 					{
 						this.m_aEventSinkHelpers.RemoveAt(index);
 						this.m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
@@ -77,7 +77,7 @@ namespace BrineNex
 			}
 		}
 		
-		public void add_ShowWnd(_IBrowserAppletEvents_ShowWndEventHandler a)
+		public void add_ShowWnd(_IBrowserAppletEvents_ShowWndEventHandler handler)
 		{
 			lock(this)
 			{
@@ -89,12 +89,12 @@ namespace BrineNex
 				int cookie = 0;
 				this.m_ConnectionPoint.Advise(tmpSinkHelper, out cookie);
 				tmpSinkHelper.m_dwCookie = cookie;
-				tmpSinkHelper.m_ShowWndDelegate = a;
+				tmpSinkHelper.m_ShowWndDelegate = handler;
 				this.m_aEventSinkHelpers.Add(tmpSinkHelper);
 			}
 		}
 		
-		public void remove_ShowWnd(_IBrowserAppletEvents_ShowWndEventHandler a)
+		public void remove_ShowWnd(_IBrowserAppletEvents_ShowWndEventHandler handler)
 		{
 			lock(this)
 			{
@@ -107,7 +107,7 @@ namespace BrineNex
 				{
 					_IBrowserAppletEvents_SinkHelper tmpSinkHelper = ((_IBrowserAppletEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
 					if (((tmpSinkHelper.m_ShowWndDelegate != null) 
-								&& tmpSinkHelper.m_ShowWndDelegate.Equals(a)))
+								&& tmpSinkHelper.m_ShowWndDelegate.Equals(handler)))
 					{
 						this.m_aEventSinkHelpers.RemoveAt(index);
 						this.m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
